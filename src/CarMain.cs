@@ -44,6 +44,9 @@ public class CarMain : MonoBehaviour {
       RL_PARENT.transform.Rotate(new Vector3(1, 0, 0) * 2);
       RR_PARENT.transform.Rotate(new Vector3(1, 0, 0) * 2);
     }
+    if (auto_rotate) {
+      transform.RotateAround(transform.position, Vector3.down, rotateSpeed);
+    }
     
     RotateView();
   }

@@ -44,4 +44,15 @@ public class CarMainTests {
     Viewer.Frame(car, "4");
     Assert.StartsWith("car -8 ", Viewer.State(car));
   }
+
+  [Fact]
+  public void AutoRotateTogglesTurning() {
+    CarMain car = Viewer.Build();
+    Viewer.Frame(car, "AutoRotate");
+    Viewer.Frame(car, "");
+    Assert.StartsWith("car -2 ", Viewer.State(car));
+    Viewer.Frame(car, "AutoRotate");
+    Viewer.Frame(car, "");
+    Assert.StartsWith("car -2 ", Viewer.State(car));
+  }
 }
